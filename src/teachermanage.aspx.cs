@@ -58,6 +58,7 @@ public partial class Admin_TeacherManager : System.Web.UI.Page
         string teacherid = e.CommandArgument.ToString();
         DataSetTableAdapters.TeacherTableAdapter ta = new DataSetTableAdapters.TeacherTableAdapter();
         ta.DeleteByTe_id(teacherid);
+        GridView_show.DataSource = ObjectDataSource_TeacherG;
         GridView_show.DataBind();
         
     }
