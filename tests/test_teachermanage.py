@@ -33,6 +33,7 @@ def test_sign_in():
 
 def test_list_add_search_edit_delete():
     s, page = signin()
+    assert ids(page) == ["admin", "T001"]
     form = dict(txtteacherID="T1", txtteacherName="张伟", txtteacherSex="b", txtage="4", txt_nation="c",
                 DropDownList_college="02", DropDownList_title="2", txtNum="d", DropDownList_ps="2", Button_hdadd="")
     assert "添加成功" in post(s, page, **form) and "添加失败" in post(s, page, **form)
