@@ -68,8 +68,7 @@ public partial class Admin_TeacherManager : System.Web.UI.Page
         string te = e.CommandArgument.ToString();
         
         DataSetTableAdapters.TeacherTableAdapter ta = new DataSetTableAdapters.TeacherTableAdapter();
-        DataTable dt = new DataTable();
-        dt = ta.GetDatabyTeid(te);
+        DataTable dt = ta.GetDatabyTeid(te);
         DataRow dr = dt.Rows[0];
         HiddenField_Teid.Value = dr["Te_id"].ToString();
 
@@ -87,8 +86,7 @@ public partial class Admin_TeacherManager : System.Web.UI.Page
         if (selText.Equals("学工号"))
         {
             DataSetTableAdapters.TeacherTableAdapter ta = new DataSetTableAdapters.TeacherTableAdapter();
-            DataTable dt = new DataTable();
-            dt = ta.GetDatabyTeid(TID);
+            DataTable dt = ta.GetDatabyTeid(TID);
             GridView_show.DataSource = dt;
             GridView_show.DataBind();
 
@@ -96,8 +94,7 @@ public partial class Admin_TeacherManager : System.Web.UI.Page
         else if (selText.Equals("姓名"))
         {
             DataSetTableAdapters.TeacherTableAdapter ta = new DataSetTableAdapters.TeacherTableAdapter();
-            DataTable dt = new DataTable();
-            dt = ta.GetDataByTe_name(TID);
+            DataTable dt = ta.GetDataByTe_name(TID);
             GridView_show.DataSource = dt;
             GridView_show.DataBind();
 
